@@ -50,7 +50,7 @@ public class ShipController : MonoBehaviour
     private void HandleGravityEffect(Vector3 gravityCentre, Collider col)
     {
         var direction = gravityCentre - transform.position;
-        // For the player's own collider the pull is reduced to a unit sideways push toward the
+        // Only the player's own collider pulls the ship, as a unit sideways push toward the
         // centre, ignoring distance and the forward component.
         if(col.tag == "Player")
         {
@@ -63,10 +63,8 @@ public class ShipController : MonoBehaviour
                 direction = -transform.right;
             }
 
+            rigid.AddForce((direction)*gravityScale);
         }
-        // Outside the player case the raw offset is used, so the pull grows with distance from the
-        // centre.
-        rigid.AddForce((direction)*gravityScale);
     }
 
 }
