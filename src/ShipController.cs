@@ -63,7 +63,7 @@ public class ShipController : MonoBehaviour
                 direction = -transform.right;
             }
 
-            rigid.AddForce((direction)*gravityScale);
+            rigid.AddForce(direction * gravityScale);
         }
     }
 
